@@ -162,7 +162,7 @@ namespace WpfApp3
             fichero.ShowDialog();
             if (fichero.FileName != "")
             {
-                RenderTargetBitmap rtb = new RenderTargetBitmap((int)fundo.ActualWidth, (int)fundo.ActualHeight, 300d, 300d, System.Windows.Media.PixelFormats.Cmyk32);
+                RenderTargetBitmap rtb = new RenderTargetBitmap((int)fundo.ActualWidth, (int)fundo.ActualHeight, 300d, 300d, System.Windows.Media.PixelFormats.Default);
                 rtb.Render(menu_infe2);
 
                 PngBitmapEncoder pngEncoder = new PngBitmapEncoder();

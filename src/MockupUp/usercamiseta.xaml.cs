@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
@@ -98,8 +99,8 @@ namespace WpfApp3
 
         private void btn_a3_Click(object sender, RoutedEventArgs e)
         {
-            estampa.Height = Convert.ToDouble("221,766");
-            estampa.Width = Convert.ToDouble("155,191");
+            estampa.Height = Convert.ToDouble("221,766", CultureInfo.GetCultureInfo("pt-BR"));
+            estampa.Width = Convert.ToDouble("155,191", CultureInfo.GetCultureInfo("pt-BR"));
         }
 
         #region variaveis da imagem de fundo(Tela)

@@ -168,7 +168,14 @@ namespace WpfApp3
             if (progressBar.Value >= 100)
             {
                 progressBar.Value = 0;
-                mudar_fundo();
+                if (baixando_base)
+                {
+                    mudar_base();
+                }
+                else
+                {
+                    mudar_fundo();
+                }
             }
 
         }
@@ -214,6 +221,7 @@ namespace WpfApp3
                 }
                 else
                 {
+                    baixando_base = false;
                     wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                     wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome);
                 }
@@ -228,6 +236,7 @@ namespace WpfApp3
         }
         string caminho2;
         public string nome;
+        bool baixando_base;
         void mudar_fundo()
         {
             if (Caneca.Visibility == Visibility.Visible)
@@ -311,6 +320,7 @@ namespace WpfApp3
                 }
                 else
                 {
+                    baixando_base = true;
                     wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                     wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome);
                 }
@@ -491,13 +501,19 @@ namespace WpfApp3
             {
 
                 caminho2 = _dialog.FileName;
-                UserCaneca.AlterarFundo(caminho2);
-                UserCamiseta.AlterarFundo(caminho2);
-                UserBody.AlterarFundo(caminho2);
-                UserCanecaTripla.AlterarFundo(caminho2);
-                UserAlmofada.AlterarFundo(caminho2);
-                UserCamisetapf.AlterarFundo(caminho2);
-                UserAzulejo.AlterarFundo(caminho2);
+                nome = _dialog.SafeFileName;
+                if (!File.Exists(@"C:/Windows/Temp/" + nome))
+                {
+                    File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
+                }
+                UserCaneca.AlterarFundo(nome);
+                UserCamiseta.AlterarFundo(nome);
+                UserBody.AlterarFundo(nome);
+                UserCanecaTripla.AlterarFundo(nome);
+                UserAlmofada.AlterarFundo(nome);
+                UserCamisetapf.AlterarFundo(nome);
+                UserAzulejo.AlterarFundo(nome);
+                UserSqueeze.AlterarFundo(nome);
             }
         }
 
@@ -512,13 +528,19 @@ namespace WpfApp3
             {
 
                 caminho2 = _dialog.FileName;
-                UserCaneca.AlterarBase(caminho2);
-                UserCamiseta.AlterarBase(caminho2);
-                UserBody.AlterarBase(caminho2);
-                UserCanecaTripla.AlterarBase(caminho2);
-                UserAlmofada.AlterarBase(caminho2);
-                UserCamisetapf.AlterarBase(caminho2);
-                UserAzulejo.AlterarBase(caminho2);
+                nome = _dialog.SafeFileName;
+                if (!File.Exists(@"C:/Windows/Temp/" + nome))
+                {
+                    File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
+                }
+                UserCaneca.AlterarBase(nome);
+                UserCamiseta.AlterarBase(nome);
+                UserBody.AlterarBase(nome);
+                UserCanecaTripla.AlterarBase(nome);
+                UserAlmofada.AlterarBase(nome);
+                UserCamisetapf.AlterarBase(nome);
+                UserAzulejo.AlterarBase(nome);
+                UserSqueeze.AlterarBase(nome);
             }
         }
 
