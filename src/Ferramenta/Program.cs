@@ -65,7 +65,7 @@ namespace links
                 string htmlCode = client.DownloadString(html);
                 MatchCollection matchList = Regex.Matches(htmlCode, "<a.+?href=[\"'](.+?)[\"'].+?>");
                 MainWindow up = new MainWindow();
-                string teste = up.textbox1.Text;
+                string teste = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
                 teste = teste.Replace("300", "151");
                 teste = teste.Replace("150", "100");
                 string html2 = "<html><head><title></title></head><body><font color=\"white\"></body></html>";
@@ -110,7 +110,7 @@ namespace links
                 string htmlCode = client.DownloadString(html);
                 MatchCollection matchList = Regex.Matches(htmlCode, "<a.+?href=[\"'](.+?)[\"'].+?>");
                 MainWindow up = new MainWindow();
-                string teste = up.textbox1.Text;
+                string teste = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
                 teste = teste.Replace("300", "151");
                 teste = teste.Replace("150", "100");
                 string html2 = "<html><head><title></title></head><body><font color=\"white\"></body></html>";
