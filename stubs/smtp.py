@@ -3,7 +3,8 @@
 Serves SMTP on 127.0.0.1 at the port given as the first argument (587 when none) through
 aiosmtpd. It offers STARTTLS with the self-signed certificate for smtp.gmail.com beside it
 (smtp.crt, smtp.key), asks after it for the login that btn_recuperar_Click uses (other logins
-are refused, and no mail is taken before a login), and prints each message it takes."""
+are refused, and no mail is taken before a login; the mechanism's name is taken in any case),
+and prints each message it takes."""
 import asyncio
 import email
 import email.policy
@@ -25,6 +26,14 @@ def autenticar(server, session, envelope, mechanism, auth_data):
     return AuthResult(success=aceito, handled=False)
 
 
+class SMTPSemCaixa(SMTP):
+    async def smtp_AUTH(self, arg):
+        # Mechanism names are case-insensitive; .NET's SmtpClient sends "AUTH login <user>".
+        partes = (arg or "").split(" ", 1)
+        partes[0] = partes[0].upper()
+        await super().smtp_AUTH(" ".join(partes))
+
+
 class Registro:
     async def handle_DATA(self, server, session, envelope):
         mensagem = email.message_from_bytes(envelope.content, policy=email.policy.default)
@@ -36,7 +45,8 @@ class Registro:
 
 loop = asyncio.new_event_loop()
 loop.run_until_complete(loop.create_server(
-    lambda: SMTP(Registro(), hostname="smtp.gmail.com", tls_context=tls, require_starttls=True,
-                 authenticator=autenticar, auth_required=True), "127.0.0.1", port))
+    lambda: SMTPSemCaixa(Registro(), hostname="smtp.gmail.com", tls_context=tls,
+                         require_starttls=True, authenticator=autenticar, auth_required=True),
+    "127.0.0.1", port))
 print("SMTP em 127.0.0.1:%d" % port, flush=True)
 loop.run_forever()
