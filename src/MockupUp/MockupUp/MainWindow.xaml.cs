@@ -47,6 +47,7 @@ namespace WpfApp3
         {
 
             InitializeComponent();
+            wc.DownloadFileCompleted += wc_DownloadFileCompleted;
             TextBox1.Visibility = Visibility.Hidden;
             TextBox1_Copy.Visibility = Visibility.Hidden;
             textbox1.Visibility = Visibility.Hidden;
@@ -165,19 +166,25 @@ namespace WpfApp3
         private void wc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             progressBar.Value = e.ProgressPercentage;
-            if (progressBar.Value >= 100)
-            {
-                progressBar.Value = 0;
-                if (baixando_base)
-                {
-                    mudar_base();
-                }
-                else
-                {
-                    mudar_fundo();
-                }
-            }
 
+        }
+
+        private void wc_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            progressBar.Value = 0;
+            if (e.Error != null)
+            {
+                File.Delete(@"C:/Windows/Temp/" + e.UserState);
+                MessageBox.Show(e.Error.Message, "Erro de Download");
+            }
+            else if (baixando_base)
+            {
+                mudar_base();
+            }
+            else
+            {
+                mudar_fundo();
+            }
         }
 
         private void btn_pegar_fun_Click(object sender, RoutedEventArgs e)
@@ -222,8 +229,9 @@ namespace WpfApp3
                 else
                 {
                     baixando_base = false;
+                    wc.DownloadProgressChanged -= wc_DownloadProgressChanged;
                     wc.DownloadProgressChanged += wc_DownloadProgressChanged;
-                    wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome);
+                    wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome, nome);
                 }
 
 
@@ -321,8 +329,9 @@ namespace WpfApp3
                 else
                 {
                     baixando_base = true;
+                    wc.DownloadProgressChanged -= wc_DownloadProgressChanged;
                     wc.DownloadProgressChanged += wc_DownloadProgressChanged;
-                    wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome);
+                    wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome, nome);
                 }
 
             }
