@@ -64,7 +64,7 @@ namespace links
                 WebClient client = new WebClient();
                 string htmlCode = client.DownloadString(html);
                 MatchCollection matchList = Regex.Matches(htmlCode, "<a.+?href=[\"'](.+?)[\"'].+?>");
-                MainWindow up = new MainWindow();
+                MainWindow up = System.Windows.Application.Current?.MainWindow as MainWindow ?? new MainWindow();
                 string teste = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
                 teste = teste.Replace("300", "151");
                 teste = teste.Replace("150", "100");
@@ -109,7 +109,7 @@ namespace links
                 WebClient client = new WebClient();
                 string htmlCode = client.DownloadString(html);
                 MatchCollection matchList = Regex.Matches(htmlCode, "<a.+?href=[\"'](.+?)[\"'].+?>");
-                MainWindow up = new MainWindow();
+                MainWindow up = System.Windows.Application.Current?.MainWindow as MainWindow ?? new MainWindow();
                 string teste = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
                 teste = teste.Replace("300", "151");
                 teste = teste.Replace("150", "100");
