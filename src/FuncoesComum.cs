@@ -50,7 +50,7 @@ namespace WpfApp3
                 RenderTargetBitmap rtb = new RenderTargetBitmap((int)fundo.ActualWidth, (int)fundo.ActualHeight, 96d, 96d, System.Windows.Media.PixelFormats.Default);
                 rtb.Render(menu_infe2);
 
-                PngBitmapEncoder pngEncoder = new PngBitmapEncoder();
+                BitmapEncoder pngEncoder = EncoderDoTipo(fichero.FileName);
                 pngEncoder.Frames.Add(BitmapFrame.Create(rtb));
 
                 using (var fs = System.IO.File.Create(fichero.FileName))
@@ -76,7 +76,7 @@ namespace WpfApp3
                 RenderTargetBitmap rtb = new RenderTargetBitmap((int)w1, (int)h1, 96d, 96d, System.Windows.Media.PixelFormats.Default);
                 rtb.Render(menu_infe2);
 
-                PngBitmapEncoder pngEncoder = new PngBitmapEncoder();
+                BitmapEncoder pngEncoder = EncoderDoTipo(fichero.FileName);
                 pngEncoder.Frames.Add(BitmapFrame.Create(rtb));
 
                 using (var fs = System.IO.File.Create(fichero.FileName))
@@ -90,6 +90,16 @@ namespace WpfApp3
             bguri.UriSource = new Uri("pack://application:,,,/Fundo/fundo_cm03.png");
             bguri.EndInit();
             fundo.Source = bguri;
+        }
+        static BitmapEncoder EncoderDoTipo(string arquivo)
+        {
+            switch (System.IO.Path.GetExtension(arquivo).ToLower())
+            {
+                case ".jpg": return new JpegBitmapEncoder();
+                case ".bmp": return new BmpBitmapEncoder();
+                case ".gif": return new GifBitmapEncoder();
+                default: return new PngBitmapEncoder();
+            }
         }
         public static void MudaCorObjetoUmElemento(string caminho, Image pro_camiseta)
         {
@@ -165,7 +175,7 @@ namespace WpfApp3
                 RenderTargetBitmap rtb = new RenderTargetBitmap((int)fundo.ActualWidth, (int)fundo.ActualHeight, 300d, 300d, System.Windows.Media.PixelFormats.Default);
                 rtb.Render(menu_infe2);
 
-                PngBitmapEncoder pngEncoder = new PngBitmapEncoder();
+                BitmapEncoder pngEncoder = EncoderDoTipo(fichero.FileName);
                 pngEncoder.Frames.Add(BitmapFrame.Create(rtb));
 
                 caminho_salvar = fichero.FileName;
