@@ -218,17 +218,19 @@ namespace WpfApp3
                 int intBufferLength = 2048;
                 byte[] objBuffer = new byte[intBufferLength];
                 int intContentLength;
-                FileStream objFileStream = objFile.OpenRead();
-                Stream objStream = objFTPRequest.GetRequestStream();
-                intContentLength = objFileStream.Read(objBuffer, 0, intBufferLength);
-
-                while (intContentLength != 0)
+                using (FileStream objFileStream = objFile.OpenRead())
+                using (Stream objStream = objFTPRequest.GetRequestStream())
                 {
-                    objStream.Write(objBuffer, 0, intContentLength);
                     intContentLength = objFileStream.Read(objBuffer, 0, intBufferLength);
+
+                    while (intContentLength != 0)
+                    {
+                        objStream.Write(objBuffer, 0, intContentLength);
+                        intContentLength = objFileStream.Read(objBuffer, 0, intBufferLength);
+                    }
+                    objStream.Close();
+                    objFileStream.Close();
                 }
-                objStream.Close();
-                objFileStream.Close();
 
                 Thread.Sleep(4000);
 
@@ -238,6 +240,7 @@ namespace WpfApp3
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "Erro de Upload");
+                return;
 
             }
             Process.Start("https://www.facebook.com/sharer.php?u=http://www.share.example/share/" + nome_arquivo );
