@@ -237,9 +237,9 @@ namespace WpfApp3
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Erro no Fundo");
             }
         }
         string caminho2;
@@ -335,9 +335,9 @@ namespace WpfApp3
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Erro na Base");
             }
         }
 
@@ -561,6 +561,10 @@ namespace WpfApp3
 
                 System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog();
                 System.Windows.Forms.DialogResult result = dialog.ShowDialog();
+                if (result != System.Windows.Forms.DialogResult.OK)
+                {
+                    return;
+                }
 
                 string path_folder = dialog.SelectedPath;
                 string[] files = System.IO.Directory.GetFiles(dialog.SelectedPath);
