@@ -510,7 +510,7 @@ namespace WpfApp3
             {
 
                 caminho2 = _dialog.FileName;
-                nome = _dialog.SafeFileName;
+                nome = Guid.NewGuid() + "_" + _dialog.SafeFileName;
                 if (!File.Exists(@"C:/Windows/Temp/" + nome))
                 {
                     File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
@@ -537,7 +537,7 @@ namespace WpfApp3
             {
 
                 caminho2 = _dialog.FileName;
-                nome = _dialog.SafeFileName;
+                nome = Guid.NewGuid() + "_" + _dialog.SafeFileName;
                 if (!File.Exists(@"C:/Windows/Temp/" + nome))
                 {
                     File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
