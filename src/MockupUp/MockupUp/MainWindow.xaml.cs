@@ -172,9 +172,10 @@ namespace WpfApp3
         private void wc_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
             progressBar.Value = 0;
+            nome = (string)e.UserState;
             if (e.Error != null)
             {
-                File.Delete(@"C:/Windows/Temp/" + e.UserState);
+                File.Delete(@"C:/Windows/Temp/" + nome);
                 MessageBox.Show(e.Error.Message, "Erro de Download");
             }
             else if (baixando_base)
@@ -228,10 +229,10 @@ namespace WpfApp3
                 }
                 else
                 {
-                    baixando_base = false;
                     wc.DownloadProgressChanged -= wc_DownloadProgressChanged;
                     wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                     wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome, nome);
+                    baixando_base = false;
                 }
 
 
@@ -328,10 +329,10 @@ namespace WpfApp3
                 }
                 else
                 {
-                    baixando_base = true;
                     wc.DownloadProgressChanged -= wc_DownloadProgressChanged;
                     wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                     wc.DownloadFileAsync(new System.Uri(caminho2), @"C:/Windows/Temp/" + nome, nome);
+                    baixando_base = true;
                 }
 
             }
