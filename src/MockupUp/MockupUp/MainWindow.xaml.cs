@@ -512,10 +512,7 @@ namespace WpfApp3
 
                 caminho2 = _dialog.FileName;
                 nome = Guid.NewGuid() + "_" + _dialog.SafeFileName;
-                if (!File.Exists(@"C:/Windows/Temp/" + nome))
-                {
-                    File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
-                }
+                File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
                 UserCaneca.AlterarFundo(nome);
                 UserCamiseta.AlterarFundo(nome);
                 UserBody.AlterarFundo(nome);
@@ -539,10 +536,7 @@ namespace WpfApp3
 
                 caminho2 = _dialog.FileName;
                 nome = Guid.NewGuid() + "_" + _dialog.SafeFileName;
-                if (!File.Exists(@"C:/Windows/Temp/" + nome))
-                {
-                    File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
-                }
+                File.Copy(caminho2, @"C:/Windows/Temp/" + nome);
                 UserCaneca.AlterarBase(nome);
                 UserCamiseta.AlterarBase(nome);
                 UserBody.AlterarBase(nome);
