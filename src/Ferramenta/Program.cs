@@ -65,9 +65,9 @@ namespace links
                 string htmlCode = client.DownloadString(html);
                 MatchCollection matchList = Regex.Matches(htmlCode, "<a.+?href=[\"'](.+?)[\"'].+?>");
                 MainWindow up = System.Windows.Application.Current?.MainWindow as MainWindow ?? new MainWindow();
-                string teste = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
-                teste = teste.Replace("300", "151");
-                teste = teste.Replace("150", "100");
+                string miniatura = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
+                miniatura = miniatura.Replace("300", "151");
+                miniatura = miniatura.Replace("150", "100");
                 string html2 = "<html><head><title></title></head><body><font color=\"white\"></body></html>";
 
                 foreach (Match match in matchList)
@@ -82,10 +82,9 @@ namespace links
                         {
                             Urllist.Add(matchstr);
                             
-                            string teste1 = teste;
-                            teste1 = teste.Replace("imaggem1", "http://imagens.example/up/fn/" + WebUtility.HtmlEncode(WebUtility.HtmlDecode(matchstr)));
+                            string imagem = miniatura.Replace("imaggem1", "http://imagens.example/up/fn/" + WebUtility.HtmlEncode(WebUtility.HtmlDecode(matchstr)));
                            
-                            html2 = html2.Replace("</body></html>", teste1 + " </body></html>");
+                            html2 = html2.Replace("</body></html>", imagem + " </body></html>");
                             
                         }
 
@@ -110,9 +109,9 @@ namespace links
                 string htmlCode = client.DownloadString(html);
                 MatchCollection matchList = Regex.Matches(htmlCode, "<a.+?href=[\"'](.+?)[\"'].+?>");
                 MainWindow up = System.Windows.Application.Current?.MainWindow as MainWindow ?? new MainWindow();
-                string teste = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
-                teste = teste.Replace("300", "151");
-                teste = teste.Replace("150", "100");
+                string miniatura = up.TextBox1.Text + "imaggem1" + up.textbox1.Text;
+                miniatura = miniatura.Replace("300", "151");
+                miniatura = miniatura.Replace("150", "100");
                 string html2 = "<html><head><title></title></head><body><font color=\"white\"></body></html>";
 
                 foreach (Match match in matchList)
@@ -126,9 +125,8 @@ namespace links
                         {
                             Urllist.Add(matchstr);
                            
-                            string teste1 = teste;
-                            teste1 = teste.Replace("imaggem1", "http://imagens.example/up/bs/" + WebUtility.HtmlEncode(WebUtility.HtmlDecode(matchstr)));
-                            html2 = html2.Replace("</body></html>", teste1 + " </body></html>");
+                            string imagem = miniatura.Replace("imaggem1", "http://imagens.example/up/bs/" + WebUtility.HtmlEncode(WebUtility.HtmlDecode(matchstr)));
+                            html2 = html2.Replace("</body></html>", imagem + " </body></html>");
                             
                         }
 
