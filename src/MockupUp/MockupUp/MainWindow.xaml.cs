@@ -298,7 +298,6 @@ namespace WpfApp3
             if (UserSqueeze.Visibility == Visibility.Visible)
             {
 
-                UserSquezee us = this.FindName("UserSqueeze") as UserSquezee;
                 UserSqueeze.AlterarFundo(nome);
             }
 
@@ -390,7 +389,6 @@ namespace WpfApp3
             if (UserSqueeze.Visibility == Visibility.Visible)
             {
 
-                UserSquezee us = this.FindName("UserSqueeze") as UserSquezee;
                 UserSqueeze.AlterarBase(nome);
             }
         }
@@ -561,7 +559,6 @@ namespace WpfApp3
                     return;
                 }
 
-                string path_folder = dialog.SelectedPath;
                 string[] files = System.IO.Directory.GetFiles(dialog.SelectedPath);
                 text_html.Text = "";
 
@@ -573,7 +570,6 @@ namespace WpfApp3
                 }
 
                 text_html.Text = TextBox1_Copy.Text + text_html.Text + textbox2.Text;
-                string m = text_html.Text;
 
                 webbronser_pasta.NavigateToString(text_html.Text);
 
