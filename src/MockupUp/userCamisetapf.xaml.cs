@@ -1,6 +1,5 @@
 using Microsoft.Win32;
 using System;
-using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -128,15 +127,15 @@ namespace WpfApp3
 
         private void btn_a4_Click(object sender, RoutedEventArgs e)
         {
-            estampa.Height = Convert.ToDouble("180");
-            estampa.Width = Convert.ToDouble("120");
+            estampa.Height = 180;
+            estampa.Width = 120;
 
         }
 
         private void btn_a3_Click(object sender, RoutedEventArgs e)
         {
-            estampa.Height = Convert.ToDouble("221,766", CultureInfo.GetCultureInfo("pt-BR"));
-            estampa.Width = Convert.ToDouble("155,191", CultureInfo.GetCultureInfo("pt-BR"));
+            estampa.Height = 221.766;
+            estampa.Width = 155.191;
         }
 
         private void est_camiseta_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
